@@ -166,6 +166,9 @@ namespace NorviMex
             tmp[i++] = 3;       // ETX
 
             m_sp1.Write(tmp, 0, i);
+
+            // Mono never raises DataReceived, so there each tick hands on what has arrived.
+            if (null != Type.GetType("Mono.Runtime")) m_sp1_DataReceived(m_sp1, null);
         }
     }
 }
