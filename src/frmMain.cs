@@ -51,7 +51,15 @@ namespace NorviMex
 
         private void m_sp1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            int iBytes = m_sp1.BytesToRead;
+            // The port raises DataReceived on a thread of its own; m_buff and the buttons belong to
+            // the form's thread, so the call is handed over to it.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new System.IO.Ports.SerialDataReceivedEventHandler(m_sp1_DataReceived), sender, e);
+                return;
+            }
+            // A call handed over just before Close runs after it, on the closed port.
+            int iBytes = m_sp1.IsOpen ? m_sp1.BytesToRead : 0;
 
             if (0 != iBytes)
             {

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,6 +74,24 @@ namespace NorviMex.Tests
             Assert.All(Enumerable.Range(1, 16).Where(n => n != 1 && n != 6),
                 n => Assert.Equal(SystemColors.Control, form.Controls["btnSW" + n].BackColor));
             Show(0xFFFF, "");
+
+            // Where the port raises DataReceived on a thread of its own, the buttons still change
+            // on the form's thread.
+            var threads = new HashSet<int>();
+            form.Controls["btnSW2"].BackColorChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            board.Write(Reply(0xFFFD));
+            Thread.Sleep(100);
+            var port = typeof(frmMain).GetField("m_sp1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            var raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            Exception error = null;
+            var portThread = new Thread(() => { try { raise.Invoke(port, new object[] { null }); } catch (Exception x) { error = x; } });
+            portThread.Start();
+            portThread.Join();
+            Assert.Null(error);
+            Pump(2000, () => Red() == "2");
+            Assert.Equal("2", Red());
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
         }
 
         [Fact]
