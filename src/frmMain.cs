@@ -137,12 +137,21 @@ namespace NorviMex
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
+            try
+            {
+                m_sp1.PortName = txbComNum.Text;
+                // Convert.ToInt32 throws if the text is not a whole number.
+                m_sp1.BaudRate = Convert.ToInt32(txbBaud.Text);
+                // The port must be open before the timer starts, since each tick writes to it.
+                m_sp1.Open();
+            }
+            catch (Exception ex)
+            {
+                // A bad BAUD, or a busy or absent port, leaves Open enabled to try again.
+                MessageBox.Show(ex.Message);
+                return;
+            }
             btnOpen.Enabled = false;
-            m_sp1.PortName = txbComNum.Text;
-            // Convert.ToInt32 throws if the text is not a whole number.
-            m_sp1.BaudRate = Convert.ToInt32(txbBaud.Text);
-            // The port must be open before the timer starts, since each tick writes to it.
-            m_sp1.Open();
             tmr50mS.Enabled = true;
             tmr50mS.Start();
         }
